@@ -17,12 +17,15 @@ namespace Tiger_Control_Panel
         private string RXstring; // the string that we are catching the RX on.
         private int failcounter;
         private int max_allowed_fails;
+        // Mono never raises DataReceived, so chat reads the port itself there.
+        private static readonly bool on_mono = Type.GetType("Mono.Runtime") != null;
         
         // function definitions
         public myserial()
         {
             serial1 = new SerialPort();
-            serial1.ParityReplace = 0; // we dont allow parity so that we can have 8 bit - we want 7 bit though, but I show 8 bit to the user
+            // Mono does not implement ParityReplace.
+            if (!on_mono) serial1.ParityReplace = 0; // we dont allow parity so that we can have 8 bit - we want 7 bit though, but I show 8 bit to the user
             serial1.Encoding = System.Text.Encoding.Default;
             // ReadTimeout also serves as the loop count in chat, with about 1 ms of sleep per
             // pass. The 2000 gives a wait of at least 2 s.
@@ -102,6 +105,7 @@ namespace Tiger_Control_Panel
                 {
                    
                     i++;// iterator to prevent cpu from locking up
+                    if (on_mono && serial1.BytesToRead > 0) serial1_DataReceived(serial1, null);
 
                     // check for timeout
                     if (i > serial1.ReadTimeout) 
