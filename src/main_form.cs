@@ -65,10 +65,11 @@ namespace Tiger_Control_Panel
             {
                 int colon = line.IndexOf(':');
                 if (colon < 0) continue;
+                string name = line.Substring(0, colon).Trim();
                 string[] values = line.Substring(colon + 1).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 for (int i = 0; i < values.Length && i < dir.axis_char_dir.Length; i++)
                 {
-                    switch (line.Substring(0, colon).Trim())
+                    switch (name)
                     {
                         case "Motor Axes":
                             dir.axis_char_dir[i] = values[i];
