@@ -95,7 +95,7 @@ namespace Tiger_Control_Panel
                 // Returning here leaves the box empty and cmd_list unchanged, because reset_task
                 // is not called.
                 if (myaxisdir.unique_addr.Length < 1) return;
-                for (int i = 0; i < myaxisdir.unique_addr.Length - 1; i++)
+                for (int i = 0; i < myaxisdir.unique_addr.Length; i++) if (myaxisdir.unique_addr[i] != null)
                 {
                     // Each address adds two commands, e.g. "<addr> TTL X=2 Y=1;<addr> TTL Y=0;".
                     // The trailing ';' gives an empty last step.

@@ -31,11 +31,12 @@ namespace Tiger_Control_Panel
         private ui_states oldstate;
 
         /// <summary>
-        /// Keeps the previous state so other_reply can go back to it.
+        /// Keeps the previous state so other_reply can go back to it. A second one-off command
+        /// before the first one's reply keeps the state saved by the first.
         /// </summary>
         private void update_state(ui_states nstate)
         {
-            oldstate = cstate;
+            if (cstate != ui_states.other_reply) oldstate = cstate;
             cstate = nstate;
         }
         
@@ -211,6 +212,11 @@ namespace Tiger_Control_Panel
             {
                 // card_addr is prefixed to every command, e.g. "2" and "AF" give "2AF".
                 af_serial.tx_out(card_addr + cmd, mysub, null);
+            }
+            else if (cstate == ui_states.other_reply)
+            {
+                // A dropped one-off command gets no reply to go back on.
+                update_state(oldstate);
             }
         }
         private void cb_card_addr_SelectedIndexChanged(object sender, EventArgs e)

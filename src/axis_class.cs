@@ -15,7 +15,7 @@ namespace Tiger_Control_Panel
         public string[] axis_type_dir = new string[32];
         public int[] axis_prop_dir = new int[32];
         /// <summary>
-        /// Entries may be null; autofocus skips them.
+        /// Entries may be null; the tool forms skip them.
         /// </summary>
         public string[] unique_addr;
         public bool isMS2000;

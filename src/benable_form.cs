@@ -40,9 +40,9 @@ namespace Tiger_Control_Panel
             this.Size = new System.Drawing.Size(400, 150 + 30 * myaxisdir.total_axes_present);
             try
             {
-                // Every unique_addr entry except the last gets a row, 40 px apart starting at y =
+                // Every unique_addr entry that is not null gets a row, 40 px apart starting at y =
                 // 60. An exception stops further rows but leaves the form open.
-                for (int i = 0; i < myaxisdir.unique_addr.Length - 1; i++)
+                for (int i = 0; i < myaxisdir.unique_addr.Length; i++) if (myaxisdir.unique_addr[i] != null)
                 {
 
 
@@ -119,7 +119,7 @@ namespace Tiger_Control_Panel
                 }
                 else
                 {
-                    for (int i = 0; i < myaxisdir.unique_addr.Length - 1; i++)
+                    for (int i = 0; i < myaxisdir.unique_addr.Length; i++) if (myaxisdir.unique_addr[i] != null)
                     {
                         try
                         {

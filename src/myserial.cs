@@ -87,6 +87,9 @@ namespace Tiger_Control_Panel
            if (serial1.IsOpen) // Don't do anything if the port is not open!
             {
 
+                // Cleared before the write, so a reply that comes at once is kept.
+                rxflag = false;
+                RXstring = "";
                     try
                     {
                         serial1.WriteLine(message);
@@ -97,8 +100,6 @@ namespace Tiger_Control_Panel
                         failcounter_incr();
                         return " ";
                     }
-                   rxflag = false;
-                RXstring = "";
                 // wait until we get the RXflag to confirm.
                 int i = 0;
                 while (!rxflag && i<serial1.ReadTimeout)
@@ -120,7 +121,7 @@ namespace Tiger_Control_Panel
                 }
 
                 // if we recieved the string, then return it.
-                if (i < serial1.ReadTimeout)
+                if (rxflag)
                 {
                     // A success clears the counter, so only consecutive failures count toward
                     // closing the port.

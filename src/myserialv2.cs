@@ -48,7 +48,17 @@ namespace Tiger_Control_Panel
         {
             foreach (Tuple<string, cSubscriber, string> item in tx_queue.GetConsumingEnumerable())
             {
-                string reply = chat(item.Item1);
+                string reply;
+                // Disconnect can close the port while chat waits; the queue then goes on as for a
+                // closed port.
+                try
+                {
+                    reply = chat(item.Item1);
+                }
+                catch (InvalidOperationException)
+                {
+                    reply = " ";
+                }
                 if (item.Item2 != null && item.Item2.takes_replies)
                 {
                     // a subscriber that throws must not stop the queue

@@ -70,6 +70,21 @@ namespace ControlPanel.Tests
         }
 
         [Fact]
+        public void a_disconnect_while_a_command_waits_for_its_reply_leaves_the_queue_working()
+        {
+            s.answer = command => command == "held" ? null : ":A\r\n";
+            myserialv2 link = s.link();
+            recorder sub = new recorder();
+            link.tx_out("held", sub, "0");
+            s.lines(1);
+            link.closecomm();
+            Thread.Sleep(50);
+            link.opencomm(s.port, 115200);
+            link.tx_out("next", sub, "1");
+            Assert.Equal(new[] { "|0", ":A|1" }, sub.wait(2));
+        }
+
+        [Fact]
         public void chat_returns_the_reply_or_after_the_timeout_what_arrived()
         {
             myserial link = s.link();

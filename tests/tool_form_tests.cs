@@ -58,6 +58,19 @@ namespace ControlPanel.Tests
                 session.find<TextBox>(multi, "tb_cmd_list").Text);
         }
 
+        [Fact]
+        public void the_last_card_of_a_full_listing_gets_its_ttl_commands_and_button_enable_row()
+        {
+            // 32 axes leave no empty slot: 31 on card 1, the last on card 2
+            s.answer = command => command != "BU X" ? ":A\r\n" : "Full build\rMotor Axes: " + string.Join(" ", Enumerable.Range(0, 32)) +
+                "\rAxis Addr: " + string.Join(" ", Enumerable.Repeat("1", 31)) + " 2\r\n";
+            MultiCommand multi = s.open<MultiCommand>("btn_multicmd");
+            session.find<ComboBox>(multi, "cb_mc_test").SelectedIndex = 2;
+            Assert.Equal("1 TTL X=2 Y=1;1 TTL Y=0;2 TTL X=2 Y=1;2 TTL Y=0;", session.find<TextBox>(multi, "tb_cmd_list").Text);
+            session.find<Button>(Application.OpenForms.OfType<main_form>().Single(), "btn_benable").PerformClick();
+            Assert.Equal(new[] { "BU X", "1be z?", "2be z?" }, s.lines(3));
+        }
+
         private string score = "Z=123 :A\r\n";
         private string autofocus_answer(string command)
         {
@@ -101,6 +114,21 @@ namespace ControlPanel.Tests
             Assert.Equal("124", session.find<Label>(af, "l_fscore").Text);
             Assert.Contains("2afadj x=33", s.lines());
             Assert.Equal("2rdadc z?", s.lines().Last());
+
+            // two one-off commands before a reply, then one dropped while disconnected
+            session.find<Button>(af, "btn_video").PerformClick();
+            session.find<Button>(af, "btn_gain").PerformClick();
+            score = "Z=125 :A\r\n";
+            session.wait_until(() => session.find<Label>(af, "l_fscore").Text == "125");
+            Assert.Equal("125", session.find<Label>(af, "l_fscore").Text);
+            Button connect = session.find<Button>(Application.OpenForms.OfType<main_form>().Single(), "btn_connect");
+            connect.PerformClick();
+            session.wait_until(() => false, 300);
+            session.find<Button>(af, "btn_save").PerformClick();
+            connect.PerformClick();
+            score = "Z=126 :A\r\n";
+            session.wait_until(() => session.find<Label>(af, "l_fscore").Text == "126");
+            Assert.Equal("126", session.find<Label>(af, "l_fscore").Text);
         }
 
         [Fact]
