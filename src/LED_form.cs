@@ -14,7 +14,7 @@ namespace Tiger_Control_Panel
         /// Room for at most 32 LED rows across all axes. A 33rd row throws inside start and lands
         /// in its empty catch, so later rows are never created.
         /// </summary>
-        NumericUpDown[] nud_pwn = new NumericUpDown[32];
+        NumericUpDown[] nud_pwm = new NumericUpDown[32];
         CheckBox[] cb_onoff = new CheckBox[32];
         // FUNCTIONS**************************
         public LED_form()
@@ -60,20 +60,20 @@ namespace Tiger_Control_Panel
                     }
                     for (int j = 0; j < num_led_per_axis; j++)
                     {
-                        string abc = "x";
+                        string led_char = "x";
                         switch (j)
                         {
                             case 1:
-                                abc = "y";
+                                led_char = "y";
                                 break;
                             case 2:
-                                abc = "z";
+                                led_char = "z";
                                 break;
                             case 3:
-                                abc = "f";
+                                led_char = "f";
                                 break;
                             default:
-                                abc = "x";
+                                led_char = "x";
                                 break;
                         }
 
@@ -81,7 +81,7 @@ namespace Tiger_Control_Panel
                         cb_onoff[ledcount] = new CheckBox();
                         // The checkbox text doubles as the command prefix, and the level is
                         // appended to it. For example, level 20 gives "<addr> LED x=20".
-                        cb_onoff[ledcount].Text = myaxisdir.axis_addr_dir[i] + " LED " + abc + "=";
+                        cb_onoff[ledcount].Text = myaxisdir.axis_addr_dir[i] + " LED " + led_char + "=";
                         cb_onoff[ledcount].Size = new Size(100, 17);
                         // Rows are 40 px apart starting at y=60, so row 2 sits at y=140.
                         cb_onoff[ledcount].Location = new Point(10, 60 + 40 * ledcount);
@@ -94,18 +94,18 @@ namespace Tiger_Control_Panel
                         cb_onoff[ledcount].Checked = true;
                         this.Controls.Add(cb_onoff[ledcount]);
                         // create the numeric up down control
-                        nud_pwn[ledcount] = new NumericUpDown();
-                        nud_pwn[ledcount].Size = new Size(100, 17);
-                        nud_pwn[ledcount].Minimum = 0;
-                        nud_pwn[ledcount].Maximum = 100;
-                        nud_pwn[ledcount].Value = 20;
-                        nud_pwn[ledcount].Name = ledcount.ToString();
-                        nud_pwn[ledcount].Increment = 1;
-                        nud_pwn[ledcount].Location = new Point(110, 60 + 40 * ledcount);
+                        nud_pwm[ledcount] = new NumericUpDown();
+                        nud_pwm[ledcount].Size = new Size(100, 17);
+                        nud_pwm[ledcount].Minimum = 0;
+                        nud_pwm[ledcount].Maximum = 100;
+                        nud_pwm[ledcount].Value = 20;
+                        nud_pwm[ledcount].Name = ledcount.ToString();
+                        nud_pwm[ledcount].Increment = 1;
+                        nud_pwm[ledcount].Location = new Point(110, 60 + 40 * ledcount);
                         // ValueChanged is attached after Value is set to 20, so the initial level
                         // sends nothing either.
-                        nud_pwn[ledcount].ValueChanged += new EventHandler(led_pwn_changed);
-                        this.Controls.Add(nud_pwn[ledcount]);
+                        nud_pwm[ledcount].ValueChanged += new EventHandler(led_pwm_changed);
+                        this.Controls.Add(nud_pwm[ledcount]);
 
                         ledcount++;
 
@@ -131,16 +131,16 @@ namespace Tiger_Control_Panel
             {
                 CheckBox cb_this = sender as CheckBox;
                 int led_ref_val = Convert.ToInt16(cb_this.Name);
-                string abc = cb_this.Text;
+                string cmd_prefix = cb_this.Text;
                 string str_to_send="";
                 if (cb_this.Checked)
                 {
                     //send command immediately to TC
-                    str_to_send = abc + nud_pwn[led_ref_val].Value.ToString();
+                    str_to_send = cmd_prefix + nud_pwm[led_ref_val].Value.ToString();
                 }
                 else
                 {
-                    str_to_send = abc + "0";
+                    str_to_send = cmd_prefix + "0";
                 }
 
                 try
@@ -160,20 +160,20 @@ namespace Tiger_Control_Panel
         /// Level changes are sent only while the row is checked. An unchecked row keeps its level
         /// in the box, and that level goes out when the row is checked again.
         /// </summary>
-        private void led_pwn_changed(object sender, EventArgs e)
+        private void led_pwm_changed(object sender, EventArgs e)
         {
             if (led_serial.isopen())
             {
                 NumericUpDown nud_this = sender as NumericUpDown;
                 int led_ref_val = Convert.ToInt16(nud_this.Name);
-                string abc = cb_onoff[led_ref_val].Text;
+                string cmd_prefix = cb_onoff[led_ref_val].Text;
                 bool ison = cb_onoff[led_ref_val].Checked;
                 string str_to_send = "";
 
                 if (ison)
                 {
                     //send command immediately to TC
-                    str_to_send = abc + nud_this.Value.ToString();
+                    str_to_send = cmd_prefix + nud_this.Value.ToString();
                     try
                     {
                         led_serial.tx_out(str_to_send, mysub, null);

@@ -78,7 +78,7 @@ namespace Tiger_Control_Panel
             this.cb_mc_test.Name = "cb_mc_test";
             this.cb_mc_test.Size = new System.Drawing.Size(121, 21);
             this.cb_mc_test.TabIndex = 5;
-            this.cb_mc_test.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cb_mc_test.SelectedIndexChanged += new System.EventHandler(this.cb_mc_test_SelectedIndexChanged);
             // 
             // MultiCommand
             // 

@@ -77,7 +77,7 @@ namespace Tiger_Control_Panel
         /// <summary>
         /// Entries are matched with Contains on the combo text, not by index.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cb_mc_test_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cb_mc_test.Text.Contains(test_list[0]))
             {

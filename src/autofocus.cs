@@ -9,7 +9,7 @@ namespace Tiger_Control_Panel
         private cmySubscriber mysub;
         private string card_addr;
         private axis_class myaxisdir = new axis_class();
-        private string command = "rdadc z?";
+        private string poll_command = "rdadc z?";
         private myregex mr = new myregex();
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Tiger_Control_Panel
             }
         }
 
-        private delegate void dupdate_tb_chatter(string data);
+        private delegate void dprocess_replies(string data);
         /// <summary>
         /// Replies arrive off the UI thread. BeginInvoke queues the handling on the UI thread
         /// without blocking the serial side, so state and controls are only touched there.
@@ -127,7 +127,7 @@ namespace Tiger_Control_Panel
         {
             if (l_fscore.InvokeRequired)
             {
-                this.BeginInvoke(new dupdate_tb_chatter(process_replies), new object[] { data });
+                this.BeginInvoke(new dprocess_replies(process_replies), new object[] { data });
             }
             else
             {
@@ -140,7 +140,7 @@ namespace Tiger_Control_Panel
             // No score query goes out while settings are being read back or a one-off command
             // awaits its reply.
             if (cstate == ui_states.poll_score)
-                send_cmd(command);
+                send_cmd(poll_command);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Tiger_Control_Panel
         /// </summary>
         private void af_state_machine(string reply = "")
         {
-            Tuple<decimal[], bool> b;
+            Tuple<decimal[], bool> numbers;
             switch (cstate)
             {
                 case ui_states.get_set1:
@@ -160,22 +160,22 @@ namespace Tiger_Control_Panel
                     // Fields change only when exactly three numbers parse. NumericUpDown.Value
                     // throws for a number outside the control's Minimum and Maximum (gain allows 0
                     // to 3).
-                    b = mr.parse_numbers(reply);
-                    if ((b.Item1.Length == 3) & b.Item2)
+                    numbers = mr.parse_numbers(reply);
+                    if ((numbers.Item1.Length == 3) & numbers.Item2)
                     {
-                        nup_zero.Value = b.Item1[0];
-                        nup_video_amp.Value = b.Item1[1];
-                        nup_gain.Value = b.Item1[2];
+                        nup_zero.Value = numbers.Item1[0];
+                        nup_video_amp.Value = numbers.Item1[1];
+                        nup_gain.Value = numbers.Item1[2];
                     }
                     send_cmd("AF X? Y?");
                     break;
                 case ui_states.process_set2:
                     update_state(ui_states.process_set3);
-                    b = mr.parse_numbers(reply);
-                    if ((b.Item1.Length == 2) & b.Item2)
+                    numbers = mr.parse_numbers(reply);
+                    if ((numbers.Item1.Length == 2) & numbers.Item2)
                     {
-                        nup_speed.Value = b.Item1[0];
-                        nup_travel.Value = b.Item1[1];
+                        nup_speed.Value = numbers.Item1[0];
+                        nup_travel.Value = numbers.Item1[1];
                     }
                     send_cmd("AFC Y?");
                     break;
@@ -183,10 +183,10 @@ namespace Tiger_Control_Panel
                     // Read-back ends here. From now on only timer ticks send commands, and each
                     // reply is shown as the score.
                     update_state(ui_states.poll_score);
-                    b = mr.parse_numbers(reply);
-                    if ((b.Item1.Length == 1) & b.Item2)
+                    numbers = mr.parse_numbers(reply);
+                    if ((numbers.Item1.Length == 1) & numbers.Item2)
                     {
-                        nup_frame.Value = b.Item1[0];
+                        nup_frame.Value = numbers.Item1[0];
                     }
                     break;
                 case ui_states.other_reply:
@@ -195,11 +195,11 @@ namespace Tiger_Control_Panel
                     update_state(oldstate);
                     break;
                 case ui_states.poll_score:
-                    b = mr.parse_numbers(reply);
+                    numbers = mr.parse_numbers(reply);
                     // Only the first parsed number is shown. A reply with none leaves the label as
                     // it was.
-                    if (b.Item1.Length > 0)
-                        l_fscore.Text = b.Item1[0].ToString();
+                    if (numbers.Item1.Length > 0)
+                        l_fscore.Text = numbers.Item1[0].ToString();
                     break;
             }
         }

@@ -167,14 +167,14 @@ namespace Tiger_Control_Panel
                 // Setting Checked from code raises no Click, so showing a card's state sends
                 // nothing back to it.
                 string binstr;
-                char[] stch = { ':', 'Z', '=', 'A', '\r', '\n' };
+                char[] trimlist = { ':', 'Z', '=', 'A', '\r', '\n' };
                 try
                
                 {
                     // Strips the listed characters from both ends, parses the rest and writes it
                     // in binary, whose last digit is bit 0. E.g. "Z=5" gives "101": Z and @
                     // checked.
-                    binstr = Convert.ToString(Convert.ToInt16(reply.Trim(stch)), 2);
+                    binstr = Convert.ToString(Convert.ToInt16(reply.Trim(trimlist)), 2);
                     // Boxes are only checked here, never cleared. A binary string shorter than
                     // four digits throws at the first missing position, and the catch leaves the
                     // remaining boxes, whose bits are zero, unchanged.

@@ -88,13 +88,13 @@ namespace Tiger_Control_Panel
         {
             ComboBox cb_this = sender as ComboBox;
             string old_owner=null;
-            uint identifyer=0; // nothing is uint val zero
+            uint input_code=0; // nothing is uint val zero
             //indentify the sender
             if (string.IsNullOrWhiteSpace(cb_this.Text)) return; // if blank for some reason.
             if (cb_this.Name.Contains("joy_x"))
             {
                 old_owner = old_owners[0];
-                identifyer = JOYSTICK_X;
+                input_code = JOYSTICK_X;
                 // The new axis is stored before sending, so the next change knows which axis to
                 // clear.
                 old_owners[0] = cb_this.Text.Trim();
@@ -102,19 +102,19 @@ namespace Tiger_Control_Panel
              else if (cb_this.Name.Contains("joy_y"))
             {
                 old_owner = old_owners[1];
-                identifyer = JOYSTICK_Y;
+                input_code = JOYSTICK_Y;
                 old_owners[1] = cb_this.Text.Trim();
             }
             else if (cb_this.Name.Contains("right"))
             {
                 old_owner = old_owners[2];
-                identifyer = KNOB_RIGHT;
+                input_code = KNOB_RIGHT;
                 old_owners[2] = cb_this.Text.Trim();
             }
             else if (cb_this.Name.Contains("left"))
             {
                 old_owner =old_owners[3];
-                identifyer = KNOB_LEFT;
+                input_code = KNOB_LEFT;
                 old_owners[3] = cb_this.Text.Trim();
             }
             
@@ -124,12 +124,12 @@ namespace Tiger_Control_Panel
             if (string.IsNullOrEmpty(old_owner)) //if no previous owner.
             {
                 //trig event
-                man_input_com.tx_out("J " + cb_this.Text.Trim() + "=" + identifyer.ToString(),mysub,null);
+                man_input_com.tx_out("J " + cb_this.Text.Trim() + "=" + input_code.ToString(),mysub,null);
             }
             else  // else if there is an oowner name we have to remove it from the other axis before assigning to this new one.
             {
                 //trig event
-                man_input_com.tx_out("J " + old_owner + "=0 " + cb_this.Text.Trim() + "="+identifyer.ToString(),mysub,null);
+                man_input_com.tx_out("J " + old_owner + "=0 " + cb_this.Text.Trim() + "="+input_code.ToString(),mysub,null);
             }
            
         }

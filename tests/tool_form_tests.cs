@@ -23,7 +23,7 @@ namespace ControlPanel.Tests
         {
             LED_form led = s.open<LED_form>("btn_led");
             CheckBox row = session.field<CheckBox[]>(led, "cb_onoff")[0];
-            NumericUpDown level = session.field<NumericUpDown[]>(led, "nud_pwn")[0];
+            NumericUpDown level = session.field<NumericUpDown[]>(led, "nud_pwm")[0];
             session.click(row);
             level.Value = 30;
             session.click(row);
