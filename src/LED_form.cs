@@ -197,7 +197,6 @@ namespace Tiger_Control_Panel
             }
             else
             {
-                char[] trimlist = new char[] { ':', 'Z', '=', 'A', '\r', '\n' };
                 try
                 {
                 }

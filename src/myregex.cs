@@ -14,7 +14,7 @@ namespace Tiger_Control_Panel
              Regex r = new Regex(@"\d*\.?\d+");
 
             // Match the regular expression pattern against a text string.
-            MatchCollection m= Regex.Matches(mydata, r.ToString());
+            MatchCollection m= r.Matches(mydata);
            
 
             if (m.Count > 0)
